@@ -241,7 +241,7 @@ namespace IFConverter {
                 ccnt++;
 
                 //get converted filename
-                string outF=fInfo.DirectoryName + "\\" + Path.GetFileNameWithoutExtension(fInfo.Name) + cia.ext;
+                string outF=Path.Combine(fInfo.DirectoryName, Path.GetFileNameWithoutExtension(fInfo.Name) + cia.ext);
                 if (File.Exists(outF)) {
                     DialogResult dr=MessageBox.Show(String.Format("File '{0}' already exist, overwrite?", outF),
                         this.Text, MessageBoxButtons.YesNoCancel,
