@@ -243,10 +243,10 @@ namespace IFConverter {
                 //get converted filename
                 string outF=Path.Combine(fInfo.DirectoryName, Path.GetFileNameWithoutExtension(fInfo.Name) + cia.ext);
                 if (File.Exists(outF)) {
-                    DialogResult dr=MessageBox.Show(String.Format("File '{0}' already exist, overwrite?", outF),
+                    DialogResult dr=(DialogResult)this.Invoke((Func<DialogResult>)delegate { return MessageBox.Show(this, String.Format("File '{0}' already exist, overwrite?", outF),
                         this.Text, MessageBoxButtons.YesNoCancel,
                         MessageBoxIcon.Question,
-                        MessageBoxDefaultButton.Button2);
+                        MessageBoxDefaultButton.Button2); });
 
                     if (dr == System.Windows.Forms.DialogResult.Cancel) {
                         e.Cancel = true;
@@ -254,16 +254,19 @@ namespace IFConverter {
                     } else if (dr == System.Windows.Forms.DialogResult.Yes) {
                         //convert image to other format
                         Bitmap tImg = new Bitmap(fInfo.FullName);
-                        if (cia.imgf == ImageFormat.Jpeg) {
-                            //set image compression if is jpeg
-                            EncoderParameters encoderParameters=new EncoderParameters(1);
-                            encoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality,
-                                long.Parse(Util.GetSetting("jpegQuality", "75")));
-                            tImg.Save(outF, GetEncoderInfo("image/jpeg"), encoderParameters);
-                        } else {
-                            tImg.Save(outF, cia.imgf);
+                        try {
+                            if (cia.imgf == ImageFormat.Jpeg) {
+                                //set image compression if is jpeg
+                                EncoderParameters encoderParameters=new EncoderParameters(1);
+                                encoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality,
+                                    long.Parse(Util.GetSetting("jpegQuality", "75")));
+                                tImg.Save(outF, GetEncoderInfo("image/jpeg"), encoderParameters);
+                            } else {
+                                tImg.Save(outF, cia.imgf);
+                            }
+                        } finally {
+                            tImg.Dispose();
                         }
-                        tImg.Dispose();
                         tImg = null;
                         if (deleteSourceFileAfterConversionMenuItem.Checked) {
                             System.IO.File.Delete(fInfo.FullName);
@@ -275,16 +278,19 @@ namespace IFConverter {
                 } else {
                     //convert image to other format
                     Bitmap tImg = new Bitmap(fInfo.FullName);
-                    if (cia.imgf == ImageFormat.Jpeg) {
-                        //set image compression if is jpeg
-                        EncoderParameters encoderParameters=new EncoderParameters(1);
-                        encoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality,
-                                long.Parse(Util.GetSetting("jpegQuality", "75")));
-                        tImg.Save(outF, GetEncoderInfo("image/jpeg"), encoderParameters);
-                    } else {
-                        tImg.Save(outF, cia.imgf);
+                    try {
+                        if (cia.imgf == ImageFormat.Jpeg) {
+                            //set image compression if is jpeg
+                            EncoderParameters encoderParameters=new EncoderParameters(1);
+                            encoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality,
+                                    long.Parse(Util.GetSetting("jpegQuality", "75")));
+                            tImg.Save(outF, GetEncoderInfo("image/jpeg"), encoderParameters);
+                        } else {
+                            tImg.Save(outF, cia.imgf);
+                        }
+                    } finally {
+                        tImg.Dispose();
                     }
-                    tImg.Dispose();
                     tImg = null;
                     if (deleteSourceFileAfterConversionMenuItem.Checked) {
                         System.IO.File.Delete(fInfo.FullName);
@@ -320,6 +326,10 @@ namespace IFConverter {
             optButton.Enabled = true;
 
             convertButton.Text = "&Convert";
+            if (e.Error != null) {
+                statusLabel.Text = e.Error.Message;
+                MessageBox.Show(e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         private void includeAllSubFoldersMenuItem_Click(object sender, EventArgs e) {
             includeAllSubFoldersMenuItem.Checked = !includeAllSubFoldersMenuItem.Checked;

@@ -136,7 +136,7 @@ namespace IFConverter.Tests {
         }
 
         [Fact]
-        public void ConvertRefusesEmptyOrMissingFolderAndNoTargetFormat() {
+        public void ConvertRefusesEmptyOrMissingFolderAndNoTargetFormatAndReportsAnUnreadablePicture() {
             MainForm form = Choose("Png");
             Picture("a.bmp");
             List<string> messages = new List<string>();
@@ -152,6 +152,13 @@ namespace IFConverter.Tests {
             Assert.Equal(new[] { "Please specify the folder.", "Folder doesn't exist.", "Please select the image format to convert to." }, messages);
             Assert.Equal("Ready", Get<Label>(form, "statusLabel").Text);
             Assert.Single(Directory.GetFiles(dir));
+
+            File.WriteAllText(Path.Combine(dir, "b.bmp"), "not a picture");
+            Get<ComboBox>(form, "convertToComboBox").SelectedItem = "Png";
+            using (WhenDialogOpens(box => { messages.Add(MessageOf(box)); Press(box, "OK"); }))
+                Convert(form);
+            Assert.Equal(4, messages.Count);
+            Assert.Equal(messages[3], Get<Label>(form, "statusLabel").Text);
         }
 
         [Fact]
