@@ -26,7 +26,7 @@ namespace IFConverter {
             Util.PutSetting("gifChecked", gifCheckBox.Checked.ToString());
             Util.PutSetting("jpegChecked", jpegCheckBox.Checked.ToString());
             Util.PutSetting("pngChecked", pngCheckBox.Checked.ToString());
-            Util.PutSetting("foundIn", foundInTextBox.Text.ToString());
+            Util.PutSetting("foundIn", foundInTextBox.Text);
             Util.PutSetting("convertTo", convertToComboBox.SelectedIndex.ToString());
             Util.PutSetting("includeSubFolder", this.includeAllSubFoldersMenuItem.Checked.ToString());
             Util.PutSetting("delSrcFile", this.deleteSourceFileAfterConversionMenuItem.Checked.ToString());
@@ -176,7 +176,7 @@ namespace IFConverter {
                     foreach (FileInfo fInfo in GetfilesRecursive(dInfo, searchPattern, worker, e))
                         fList.Add(fInfo);
                 }
-            } catch (Exception ep) {
+            } catch (Exception) {
             }
             return (FileInfo[])fList.ToArray(typeof(FileInfo));
         }
@@ -223,7 +223,7 @@ namespace IFConverter {
                                 fiList.Add(fInfo);
                         }
                     }
-                } catch (Exception ep) {
+                } catch (Exception) {
                 }
                 fList = (FileInfo[])fiList.ToArray(typeof(FileInfo));
             }
